@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DXModTool.Tests
+{
+    /// <summary>
+    /// Shows the program's main form and drives it as a user would: controls found by name,
+    /// buttons clicked, and the modal dialogs that a click opens answered from a timer that ticks
+    /// inside their modal loop (the queue holds one answer per dialog, in order).
+    /// </summary>
+    sealed class FormDriver : IDisposable
+    {
+        public readonly frmMain Form = new frmMain();
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "dxmt-" + Guid.NewGuid().ToString("N"));
+        public readonly List<string> Messages = new List<string>();
+        readonly Queue<Action<Form, CommonDialog>> answers = new Queue<Action<Form, CommonDialog>>();
+        readonly HashSet<Form> answered = new HashSet<Form>();
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public FormDriver()
+        {
+            Directory.CreateDirectory(Dir);
+            Form.Show();
+            Application.DoEvents();
+            timer.Tick += AnswerDialogs;
+            timer.Start();
+        }
+
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true).Single();
+        }
+
+        public void Click(string button)
+        {
+            Get<Button>(button).PerformClick();
+        }
+
+        public string File(string name, params byte[] bytes)
+        {
+            string path = Path.Combine(Dir, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            System.IO.File.WriteAllBytes(path, bytes);
+            return path;
+        }
+
+        /// <summary>Pumps messages until done() holds, for at most a minute.</summary>
+        public void PumpUntil(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromMinutes(1), "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public void AnswerFile(string path)
+        {
+            answers.Enqueue((dialog, owner) => { ((FileDialog)owner).FileName = path; dialog.DialogResult = DialogResult.OK; });
+        }
+
+        public void AnswerFolder(string path)
+        {
+            answers.Enqueue((dialog, owner) => { ((FolderBrowserDialog)owner).SelectedPath = path; dialog.DialogResult = DialogResult.OK; });
+        }
+
+        /// <summary>Answers a message box; its text lands in Messages.</summary>
+        public void AnswerMessage(DialogResult result)
+        {
+            answers.Enqueue((dialog, owner) =>
+            {
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                Messages.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
+                dialog.DialogResult = result;
+            });
+        }
+
+        void AnswerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (dialog != Form && dialog.Visible && answers.Count > 0 && answered.Add(dialog))
+                {
+                    FieldInfo owner = dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                    answers.Dequeue()(dialog, (CommonDialog)owner?.GetValue(dialog));
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            Form.Close();
+            Form.Dispose();
+            Directory.Delete(Dir, true);
+        }
+    }
+}
