@@ -40,9 +40,17 @@ namespace DXModTool.Tests
             return (T)Form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Opens the button's tab, as a user must, then clicks it.</summary>
         public void Click(string button)
         {
-            Get<Button>(button).PerformClick();
+            Button target = Get<Button>(button);
+            Control page = target;
+            while (!(page is TabPage))
+            {
+                page = page.Parent;
+            }
+            Get<TabControl>("t").SelectedTab = (TabPage)page;
+            target.PerformClick();
         }
 
         public string File(string name, params byte[] bytes)
