@@ -25,10 +25,16 @@ namespace DXModTool.Tests
         readonly Queue<Action<Form, CommonDialog>> answers = new Queue<Action<Form, CommonDialog>>();
         readonly HashSet<Form> answered = new HashSet<Form>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly string startDirectory = Environment.CurrentDirectory;
 
+        /// <summary>The form starts in a new temporary folder as its current directory.</summary>
         public FormDriver()
         {
+            // Mono's file dialogs reopen the folder they last showed, and fall back to the desktop
+            // folder, with a message box of their own, when it is gone: it is a test's deleted Dir.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());
             Directory.CreateDirectory(Dir);
+            Environment.CurrentDirectory = Dir;
             Form.Show();
             Application.DoEvents();
             timer.Tick += AnswerDialogs;
@@ -73,14 +79,25 @@ namespace DXModTool.Tests
             }
         }
 
+        /// <summary>Types the path into a file dialog's name box and confirms it.</summary>
         public void AnswerFile(string path)
         {
-            answers.Enqueue((dialog, owner) => { ((FileDialog)owner).FileName = path; dialog.DialogResult = DialogResult.OK; });
+            answers.Enqueue((dialog, owner) =>
+            {
+                FieldInfo name = typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic);
+                ((ComboBox)name.GetValue(owner)).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
         }
 
+        /// <summary>Selects the folder in a folder dialog and confirms it.</summary>
         public void AnswerFolder(string path)
         {
-            answers.Enqueue((dialog, owner) => { ((FolderBrowserDialog)owner).SelectedPath = path; dialog.DialogResult = DialogResult.OK; });
+            answers.Enqueue((dialog, owner) =>
+            {
+                ((FolderBrowserDialog)owner).SelectedPath = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
         }
 
         /// <summary>Answers a message box; its text lands in Messages.</summary>
@@ -106,11 +123,29 @@ namespace DXModTool.Tests
             }
         }
 
+        /// <summary>The processes whose command line names a file in Dir (Linux's /proc).</summary>
+        public List<Process> ProcessesInDir()
+        {
+            return Process.GetProcesses().Where(p =>
+            {
+                try
+                {
+                    return System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Dir);
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
+            }).ToList();
+        }
+
         public void Dispose()
         {
             timer.Stop();
             Form.Close();
             Form.Dispose();
+            ProcessesInDir().ForEach(p => p.Kill());
+            Environment.CurrentDirectory = startDirectory;
             Directory.Delete(Dir, true);
         }
     }
