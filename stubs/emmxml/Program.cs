@@ -75,8 +75,9 @@ static class Program
 
     static byte[] ToBinary(string path)
     {
+        // The caller writes the editor's text as UTF-8, whatever the declaration says.
         XmlDocument doc = new XmlDocument();
-        doc.Load(path);
+        doc.LoadXml(File.ReadAllText(path, Encoding.UTF8));
         if (doc.DocumentElement.Name != "EMM")
         {
             throw new InvalidDataException(path + " has no EMM element");

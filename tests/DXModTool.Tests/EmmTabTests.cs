@@ -13,7 +13,7 @@ namespace DXModTool.Tests
             {
                 string emm = Path.Combine(ui.Dir, "mat.emm");
                 ui.Get<TextBox>("txtEMM").Text =
-                    "<EMM>\r\n  <Material Name=\"body\" Shader=\"toon\">\r\n    <Parameter Name=\"MatCol0R\" Value=\"0.75\" />\r\n  </Material>\r\n</EMM>";
+                    "<?xml version=\"1.0\" encoding=\"us-ascii\"?>\r\n<EMM>\r\n  <Material Name=\"身体\" Shader=\"toon\">\r\n    <Parameter Name=\"MatCol0R\" Value=\"0.75\" />\r\n  </Material>\r\n</EMM>";
                 ui.AnswerFile(emm);
                 ui.Click("btnSaveEMM");
                 Assert.StartsWith("#EMM", File.ReadAllText(emm));
@@ -22,7 +22,8 @@ namespace DXModTool.Tests
                 ui.AnswerFile(emm);
                 ui.Click("btnOpenEMM");
                 string xml = ui.Get<TextBox>("txtEMM").Text;
-                Assert.Contains("<Material Name=\"body\" Shader=\"toon\">", xml);
+                // The helper's XML is ASCII only: the form reads it as ASCII.
+                Assert.Contains("<Material Name=\"&#x8EAB;&#x4F53;\" Shader=\"toon\">", xml);
                 Assert.Contains("<Parameter Name=\"MatCol0R\" Value=\"0.75\" />", xml);
                 Assert.Equal(new[] { emm }, Directory.GetFiles(ui.Dir));
             }
