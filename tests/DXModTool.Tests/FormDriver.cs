@@ -106,7 +106,7 @@ namespace DXModTool.Tests
             answers.Enqueue((dialog, owner) =>
             {
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                Messages.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
+                Messages.Add((string)text.GetValue(dialog));
                 dialog.DialogResult = result;
             });
         }
@@ -147,6 +147,7 @@ namespace DXModTool.Tests
             ProcessesInDir().ForEach(p => p.Kill());
             Environment.CurrentDirectory = startDirectory;
             Directory.Delete(Dir, true);
+            Assert.True(answers.Count == 0, "a dialog that the test answered never opened");
         }
     }
 }
