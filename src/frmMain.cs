@@ -301,12 +301,16 @@ namespace DXModTool
             Process tmpprocess = new Process();
             tmpprocess.StartInfo = myprocess;
             tmpprocess.Start();
-            // Output is streamed into txtCPKLog only in view mode and for the packer. With the
-            // uncompressing tool nothing is read from its output.
+            // Output is streamed into txtCPKLog only in view mode and for the packer. The
+            // uncompressing tool's output is read and dropped, so a full pipe cannot stop it.
             if ((chboxViewCPK.Checked == true) || (chboxCPKUncompressed.Checked != true))
             {
-                tmpprocess.BeginOutputReadLine();
                 tmpprocess.OutputDataReceived += new DataReceivedEventHandler(process_CPKOutputDataReceived);
+                tmpprocess.BeginOutputReadLine();
+            }
+            else
+            {
+                tmpprocess.StandardOutput.ReadToEnd();
             }
             tmpprocess.WaitForExit();
             tmpprocess.Close();
@@ -592,8 +596,12 @@ namespace DXModTool
             else
             {
                 // fbxemd.exe is given only one path, so the FBX is first copied into the chosen
-                // folder and the copy is converted. An existing file of that name is overwritten.
-                File.Copy(txtOpenFile.Text, tmpstr, true);
+                // folder and the copy is converted. An existing file of that name is overwritten,
+                // but an FBX that already sits in that folder is converted where it is.
+                if (txtOpenFile.Text != tmpstr)
+                {
+                    File.Copy(txtOpenFile.Text, tmpstr, true);
+                }
                 myprocess.FileName = workpath + "\\fbxemd.exe";
                 myprocess.Arguments = "\"" + tmpstr + "\"";
             }
@@ -606,8 +614,8 @@ namespace DXModTool
             Process tmpprocess = new Process();
             tmpprocess.StartInfo = myprocess;
             tmpprocess.Start();
-            tmpprocess.BeginOutputReadLine();
             tmpprocess.OutputDataReceived += new DataReceivedEventHandler(process_EMDOutputDataReceived);
+            tmpprocess.BeginOutputReadLine();
             tmpprocess.WaitForExit();
             tmpprocess.Close();
             if (rabtnEMD2FBX.Checked == true)
@@ -632,7 +640,7 @@ namespace DXModTool
         {
             rabtnEMD2FBX.Enabled = true;
             rabtnFBX2EMD.Enabled = true;
-            chboxESK.Enabled = true;
+            chboxESK.Enabled = rabtnEMD2FBX.Checked;
             btnOpenFile.Enabled = true;
             btnSaveFile.Enabled = true;
             btnConv.Enabled = true;
@@ -687,6 +695,7 @@ namespace DXModTool
                 Process tmpprocess = new Process();
                 tmpprocess.StartInfo = myprocess;
                 tmpprocess.Start();
+                tmpprocess.StandardOutput.ReadToEnd();
                 tmpprocess.WaitForExit();
                 tmpprocess.Close();
                 StreamReader sr = new StreamReader(emmFile + ".xml", System.Text.Encoding.ASCII);
@@ -734,6 +743,7 @@ namespace DXModTool
                     Process tmpprocess = new Process();
                     tmpprocess.StartInfo = myprocess;
                     tmpprocess.Start();
+                    tmpprocess.StandardOutput.ReadToEnd();
                     tmpprocess.WaitForExit();
                     tmpprocess.Close();
                     File.Delete(workpath + "\\emmxml.exe");
@@ -799,6 +809,7 @@ namespace DXModTool
                     Process tmpprocess = new Process();
                     tmpprocess.StartInfo = myprocess;
                     tmpprocess.Start();
+                    tmpprocess.StandardOutput.ReadToEnd();
                     tmpprocess.WaitForExit();
                     tmpprocess.Close();
                     File.Delete(workpath + "\\embpack.exe");
@@ -848,6 +859,7 @@ namespace DXModTool
                         Process tmpprocess = new Process();
                         tmpprocess.StartInfo = myprocess;
                         tmpprocess.Start();
+                        tmpprocess.StandardOutput.ReadToEnd();
                         tmpprocess.WaitForExit();
                         tmpprocess.Close();
                         File.Delete(workpath + "\\embpack.exe");
@@ -878,6 +890,7 @@ namespace DXModTool
                     Process tmpprocess = new Process();
                     tmpprocess.StartInfo = myprocess;
                     tmpprocess.Start();
+                    tmpprocess.StandardOutput.ReadToEnd();
                     tmpprocess.WaitForExit();
                     tmpprocess.Close();
                     File.Delete(workpath + "\\embpack.exe");
@@ -915,23 +928,24 @@ namespace DXModTool
             Process tmpprocess = new Process();
             tmpprocess.StartInfo = myprocess;
             tmpprocess.Start();
-            tmpprocess.BeginOutputReadLine();
             tmpprocess.OutputDataReceived += new DataReceivedEventHandler(process_CPKOutputDataReceived);
+            tmpprocess.BeginOutputReadLine();
             tmpprocess.WaitForExit();
             tmpprocess.Close();
             File.Delete(workpath + "\\CPKPack.exe");
         }
 
         /// <summary>
-        /// Re-enables everything that BuildCPK disabled.
+        /// Re-enables everything that BuildCPK disabled, except the two extract options, which
+        /// stay disabled while build mode is selected.
         /// </summary>
         private void bwBuildCPK_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             txtCPKLog.AppendText(System.DateTime.Now + " 文件打包完毕！");
             rabtnExtractCPK.Enabled = true;
             rabtnBuildCPK.Enabled = true;
-            chboxCPKUncompressed.Enabled = true;
-            chboxViewCPK.Enabled = true;
+            chboxCPKUncompressed.Enabled = false;
+            chboxViewCPK.Enabled = false;
             btnCPKFile.Enabled = true;
             btnCPKFolder.Enabled = true;
             btnCPKHandle.Enabled = true;

@@ -1,8 +1,7 @@
 // Stand-in for the CPK unpacking helper (the original can't be had). It reads the package
 // layout of stubs\Package.cs, not real CRI packages, and uncompresses nothing.
 //   CriPakTools "<package>"       lists the files
-//   CriPakTools "<package>" ALL   extracts every file into the working directory; prints little,
-//                                 since the caller does not read its output
+//   CriPakTools "<package>" ALL   extracts every file into the working directory
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +20,7 @@ static class Program
             {
                 List<KeyValuePair<string, byte[]>> files = Package.Read(args[0], "#CPK");
                 Package.Extract(files, Directory.GetCurrentDirectory());
-                Console.WriteLine(files.Count + " files extracted");
+                files.ForEach(f => Console.WriteLine("extracted " + f.Key));
             }
             else
             {

@@ -2,7 +2,6 @@
 // layout of stubs\Package.cs under the signature "#EMB", not the game's own texture packages.
 //   embpack "<folder>"      packs every file in the folder into "<folder>.emb" beside it
 //   embpack "<dir>\x.emb"   extracts the package into the folder "<dir>\x" beside it
-// It prints little, since the caller does not read its output.
 using System;
 using System.Collections.Generic;
 using System.IO;

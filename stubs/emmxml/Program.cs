@@ -4,7 +4,6 @@
 //   (BinaryWriter strings), its parameter count (Int32), then each parameter's name and value.
 //   emmxml "<x.emm>"       writes "<x.emm>.xml" (ASCII only)
 //   emmxml "<x.emm>.xml"   writes "<x.emm>"
-// It prints little, since the caller does not read its output.
 using System;
 using System.IO;
 using System.Text;

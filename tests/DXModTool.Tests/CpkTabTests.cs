@@ -68,6 +68,29 @@ namespace DXModTool.Tests
         }
 
         [Fact]
+        public void ExtractsUncompressedAPackageWhoseToolPrintsMoreThanAPipeHolds()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                string source = Path.Combine(ui.Dir, "source");
+                for (int i = 0; i < 400; i++)
+                {
+                    ui.File("source/" + new string('n', 200) + i, (byte)i);
+                }
+                string package = Path.Combine(ui.Dir, "data.cpk");
+                ui.Get<RadioButton>("rabtnBuildCPK").Checked = true;
+                Run(ui, package, source);
+
+                ui.Get<RadioButton>("rabtnExtractCPK").Checked = true;
+                ui.Get<CheckBox>("chboxCPKUncompressed").Checked = true;
+                string target = Path.Combine(ui.Dir, "out");
+                Run(ui, package, target);
+                AssertSameFiles(source, target);
+                Assert.False(File.Exists(Helper));
+            }
+        }
+
+        [Fact]
         public void AFileThatIsNoPackageIsReportedInTheLog()
         {
             using (FormDriver ui = new FormDriver())

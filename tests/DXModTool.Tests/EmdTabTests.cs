@@ -38,6 +38,12 @@ namespace DXModTool.Tests
                 Assert.False(File.Exists(Path.Combine(folder, "body.fbx")));
                 Assert.True(File.Exists(fbx));
                 Assert.Contains("done", ui.Get<TextBox>("txtEMDLog").Text);
+
+                // The output folder is the one that holds the FBX: it is converted where it is.
+                Convert(ui, fbx, ui.Dir, "");
+                Assert.Equal(model, File.ReadAllBytes(Path.Combine(ui.Dir, "body.emd")));
+                Assert.True(File.Exists(fbx));
+                Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "S4SW", "fbxemd.exe")));
             }
         }
 
