@@ -14,7 +14,7 @@ namespace DXModTool
         private System.Windows.Forms.RadioButton rabtnExtractCPK;
         private System.Windows.Forms.ContextMenuStrip cmsNullMenu;
         private System.Windows.Forms.Button btnCPKHandle;
-        private System.Windows.Forms.TabControl t;
+        private System.Windows.Forms.TabControl tcMain;
         private System.Windows.Forms.TabPage tpCPK;
         private System.Windows.Forms.TabPage tpEMD;
         private System.Windows.Forms.TabPage tpEMM;
@@ -108,7 +108,7 @@ namespace DXModTool
             this.btnSaveFile = new System.Windows.Forms.Button();
             this.cmsNullMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.btnCPKHandle = new System.Windows.Forms.Button();
-            this.t = new System.Windows.Forms.TabControl();
+            this.tcMain = new System.Windows.Forms.TabControl();
             this.tpCPK = new System.Windows.Forms.TabPage();
             this.tlpCPK = new System.Windows.Forms.TableLayoutPanel();
             this.gbCPKLog = new System.Windows.Forms.GroupBox();
@@ -159,7 +159,7 @@ namespace DXModTool
             this.bwExtractCPK = new System.ComponentModel.BackgroundWorker();
             this.bwEMDFBX = new System.ComponentModel.BackgroundWorker();
             this.bwBuildCPK = new System.ComponentModel.BackgroundWorker();
-            this.t.SuspendLayout();
+            this.tcMain.SuspendLayout();
             this.tpCPK.SuspendLayout();
             this.tlpCPK.SuspendLayout();
             this.gbCPKLog.SuspendLayout();
@@ -326,19 +326,19 @@ namespace DXModTool
             this.btnCPKHandle.UseVisualStyleBackColor = true;
             this.btnCPKHandle.Click += new System.EventHandler(this.btnCPKHandle_Click);
             // 
-            // t
+            // tcMain
             // 
-            this.t.Controls.Add(this.tpCPK);
-            this.t.Controls.Add(this.tpEMD);
-            this.t.Controls.Add(this.tpEMM);
-            this.t.Controls.Add(this.tpEMB);
-            this.t.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.t.Location = new System.Drawing.Point(0, 0);
-            this.t.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
-            this.t.Name = "t";
-            this.t.SelectedIndex = 0;
-            this.t.Size = new System.Drawing.Size(764, 542);
-            this.t.TabIndex = 4;
+            this.tcMain.Controls.Add(this.tpCPK);
+            this.tcMain.Controls.Add(this.tpEMD);
+            this.tcMain.Controls.Add(this.tpEMM);
+            this.tcMain.Controls.Add(this.tpEMB);
+            this.tcMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tcMain.Location = new System.Drawing.Point(0, 0);
+            this.tcMain.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
+            this.tcMain.Name = "tcMain";
+            this.tcMain.SelectedIndex = 0;
+            this.tcMain.Size = new System.Drawing.Size(764, 542);
+            this.tcMain.TabIndex = 4;
             // 
             // tpCPK
             // 
@@ -941,7 +941,7 @@ namespace DXModTool
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(764, 542);
-            this.Controls.Add(this.t);
+            this.Controls.Add(this.tcMain);
             this.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(2, 3, 2, 3);
@@ -950,7 +950,7 @@ namespace DXModTool
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "《龙珠：超宇宙》MOD制作工具包 v1.0 by Ralnevio";
             this.Load += new System.EventHandler(this.frmMain_Load);
-            this.t.ResumeLayout(false);
+            this.tcMain.ResumeLayout(false);
             this.tpCPK.ResumeLayout(false);
             this.tlpCPK.ResumeLayout(false);
             this.gbCPKLog.ResumeLayout(false);

@@ -55,7 +55,7 @@ namespace DXModTool.Tests
             {
                 page = page.Parent;
             }
-            Get<TabControl>("t").SelectedTab = (TabPage)page;
+            Get<TabControl>("tcMain").SelectedTab = (TabPage)page;
             target.PerformClick();
         }
 

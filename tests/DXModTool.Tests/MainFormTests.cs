@@ -11,7 +11,7 @@ namespace DXModTool.Tests
         {
             using (FormDriver ui = new FormDriver())
             {
-                TabControl tabs = ui.Get<TabControl>("t");
+                TabControl tabs = ui.Get<TabControl>("tcMain");
                 Assert.Equal(new[] { "tpCPK", "tpEMD", "tpEMM", "tpEMB" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Name));
                 Assert.True(ui.Get<RadioButton>("rabtnExtractCPK").Checked);
                 Assert.True(ui.Get<CheckBox>("chboxCPKUncompressed").Checked);
