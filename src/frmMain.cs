@@ -478,7 +478,7 @@ namespace DXModTool
         /// Disables the EMD controls, which bwEMDFBX_RunWorkerCompleted re-enables, and writes only
         /// the helper for the selected direction before starting the worker.
         /// </summary>
-        private void Porc_EMDFBX()
+        private void Proc_EMDFBX()
         {
             rabtnEMD2FBX.Enabled = false;
             rabtnFBX2EMD.Enabled = false;
@@ -521,7 +521,7 @@ namespace DXModTool
                     {
                         if ((File.Exists(txtOpenFile.Text) == true) && (File.Exists(txtESKFile.Text) == true))
                         {
-                            Porc_EMDFBX();
+                            Proc_EMDFBX();
                         }
                         else
                         {
@@ -539,7 +539,7 @@ namespace DXModTool
                     {
                         if (File.Exists(txtOpenFile.Text) == true)
                         {
-                            Porc_EMDFBX();
+                            Proc_EMDFBX();
                         }
                         else
                         {
@@ -558,7 +558,7 @@ namespace DXModTool
                 {
                     if (File.Exists(txtOpenFile.Text) == true)
                     {
-                        Porc_EMDFBX();
+                        Proc_EMDFBX();
                     }
                     else
                     {
